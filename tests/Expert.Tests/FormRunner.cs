@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using com.lanvarel.utils.expert.jalvavo;
@@ -154,11 +155,42 @@ namespace Expert.Tests
             }
         }
 
+        public string Result
+        {
+            get { return Text("mainResultTextBox"); }
+        }
+
         public void Connect()
         {
             Set("comPortComboBox", "COM1");
             Click("comPortOpenButton");
-            Assert.Equal("0, Ошибок нет", Text("mainResultTextBox"));
+            Assert.Equal("0, Ошибок нет", Result);
+        }
+
+        /// <summary>
+        /// Connects and registers with the number that "Проверка № ККТ" names as the right one.
+        /// </summary>
+        public void Register()
+        {
+            Connect();
+            Click("validateRegNumButton");
+            var code = int.Parse(Messages.Last().Split(' ').Last());
+            Set("kktRegNumTextBox", "0000000001" + code.ToString("D6"));
+            Click("fiscalizationButton");
+            Assert.Equal("0, Ошибок нет", Result);
+        }
+
+        /// <summary>
+        /// What "Запрос ФД из архива" shows for the document, with its data decoded from hex.
+        /// </summary>
+        public string Archive(int number)
+        {
+            Set("getFDByNumTextBox", number.ToString());
+            Click("getFDByNumButton");
+            var text = Text("archiveResultsTextBox");
+            var data = text.Split(new[] { "Данные документа: " }, StringSplitOptions.None).Skip(1).FirstOrDefault() ?? "";
+            var bytes = data.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(h => Convert.ToByte(h, 16)).ToArray();
+            return text + "\r\n" + Encoding.GetEncoding(1251).GetString(bytes);
         }
     }
 }

@@ -15,13 +15,13 @@ namespace Expert.Tests
             {
                 ui.Set("comPortComboBox", "COM0");
                 ui.Click("comPortOpenButton");
-                Assert.Equal("-1, Нет связи", ui.Text("mainResultTextBox"));
+                Assert.Equal("-1, Нет связи", ui.Result);
 
                 ui.Connect();
                 ui.Click("comPortCloseButton");
-                Assert.Equal("0, Ошибок нет", ui.Text("mainResultTextBox"));
+                Assert.Equal("0, Ошибок нет", ui.Result);
                 ui.Click("getStateButton");
-                Assert.Equal("-1, Нет связи", ui.Text("mainResultTextBox"));
+                Assert.Equal("-1, Нет связи", ui.Result);
             });
         }
 
@@ -34,7 +34,7 @@ namespace Expert.Tests
                 ui.Set("userPasswordTextBox", "1");
                 ui.Click("userPasswordButton");
                 ui.Click("getStateButton");
-                Assert.Equal("1, Неверный пароль", ui.Text("mainResultTextBox"));
+                Assert.Equal("1, Неверный пароль", ui.Result);
                 Assert.Contains("НЕТ ДАННЫХ!", ui.Text("stateResultTextBox"));
             });
         }
@@ -70,7 +70,7 @@ namespace Expert.Tests
                 ui.Get<CheckBox>("extendedAutotestCheckBox").Checked = true;
                 ui.Set("vendingNumTextBox", "A-17");
                 ui.Click("applyParametersButton");
-                Assert.Equal("0, Ошибок нет", ui.Text("mainResultTextBox"));
+                Assert.Equal("0, Ошибок нет", ui.Result);
 
                 ui.Click("comPortCloseButton");
                 Assert.Equal("НЕТ ДАННЫХ", ui.Text("orgNameTextBox"));
@@ -93,7 +93,7 @@ namespace Expert.Tests
                 ui.Click("applyParametersButton");
                 ui.Click("frResetButton");
                 Assert.Contains(ui.Messages, m => m.StartsWith("Технологическое обнуление ФР: "));
-                Assert.Equal("0, Ошибок нет", ui.Text("mainResultTextBox"));
+                Assert.Equal("0, Ошибок нет", ui.Result);
                 ui.Click("comPortOpenButton");
                 Assert.Equal("", ui.Text("orgNameTextBox"));
             });
