@@ -648,9 +648,9 @@ namespace com.lanvarel.utils.expert.jalvavo
             var worker = sender as BackgroundWorker;
             if (worker == null) return;
 
-            // The length is rounded to the nearest whole number of 4096-byte blocks: 8192 bytes
-            // gives 2, and 6144 bytes gives 1.5 + 0.5 = 2.
-            var blocksCount = (int) ((float)_readFs.Length/4096 + 0.5);
+            // The length is counted in 4096-byte blocks rounded up, so a last, partial block is
+            // compared too: 8192 bytes gives 2, and 5000 bytes gives 2.
+            var blocksCount = (int) ((_readFs.Length + 4095) / 4096);
             var blockR = new byte[4096];
             var blockW = new byte[4096];
             while (blocksCount-- != 0)
@@ -864,7 +864,7 @@ namespace com.lanvarel.utils.expert.jalvavo
                                     MessageBoxIcon.Error);
                     return;
                 }
-                var blocksCount = (int)((float)_readFs.Length / 4096 + 0.5);
+                var blocksCount = (int)((_readFs.Length + 4095) / 4096);
 
                 progressBar1.Maximum = blocksCount + 1;
                 progressBar1.Value = 1;

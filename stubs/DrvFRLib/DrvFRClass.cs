@@ -65,6 +65,7 @@ namespace DrvFRLib
             KKTRegistrationNumber = "";
             StringForPrinting = "";
             CustomerEmail = "";
+            DataBlock = "";
         }
 
         public int ComNumber { get; set; }
