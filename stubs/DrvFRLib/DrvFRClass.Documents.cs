@@ -319,7 +319,7 @@ namespace DrvFRLib
                 var total = receipt.Total;
                 var paid = Summ1 + Summ2;
                 if (paid < total) return NotPaid;
-                var fields = new List<string> { "КАССОВЫЙ ЧЕК, ПРИЗНАК РАСЧЁТА: " + receipt.CheckType };
+                var fields = new List<string> { "ПРИЗНАК РАСЧЁТА: " + receipt.CheckType };
                 foreach (var line in receipt.Lines)
                 {
                     fields.Add(line.Name + ": " + Money(line.Price) + " x " + line.Quantity.ToString(CultureInfo.InvariantCulture) +

@@ -72,10 +72,11 @@ namespace DrvFRLib
             return Run(() =>
             {
                 SendQueue();
-                var first = OfdQueue().FirstOrDefault();
+                var queue = OfdQueue();
+                var first = queue.FirstOrDefault();
                 InfoExchangeStatus = _reachedOfd ? 1 : 0;
                 MessageState = 0;
-                MessageCount = OfdQueue().Count;
+                MessageCount = queue.Count;
                 DocumentNumber = first != null ? first.Number : 0;
                 Date = Time = first != null ? first.Time : default(DateTime);
                 return Ok;
