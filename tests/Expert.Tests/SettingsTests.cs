@@ -26,6 +26,14 @@ namespace Expert.Tests
         }
 
         [Fact]
+        public void TestsTabOnlyInServiceMode()
+        {
+            FormRunner.Run(ui => Assert.Contains(ui.Get<TabPage>("testsTab"), ui.Get<TabControl>("mainTabControl").TabPages.Cast<TabPage>()));
+            FormRunner.Run(ui => Assert.DoesNotContain(ui.Get<TabPage>("testsTab"), ui.Get<TabControl>("mainTabControl").TabPages.Cast<TabPage>()),
+                           false);
+        }
+
+        [Fact]
         public void WrongPasswordIsRefused()
         {
             FormRunner.Run(ui =>
