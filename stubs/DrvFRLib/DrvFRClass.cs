@@ -3,6 +3,7 @@
 // register's state lives in this instance; see DrvFR.cs.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DrvFRLib
 {
@@ -202,27 +203,20 @@ namespace DrvFRLib
             return cells;
         }
 
+        private bool HasTable()
+        {
+            return _cells.Keys.Any(cell => cell.Item1 == TableNumber);
+        }
+
         private int CheckCell()
         {
-            var key = Tuple.Create(TableNumber, FieldNumber);
-            if (_cells.ContainsKey(key)) return Ok;
-            foreach (var cell in _cells.Keys)
-            {
-                if (cell.Item1 == TableNumber) return NoSuchField;
-            }
-            return NoSuchTable;
+            if (_cells.ContainsKey(Tuple.Create(TableNumber, FieldNumber))) return Ok;
+            return HasTable() ? NoSuchField : NoSuchTable;
         }
 
         public int GetTableStruct()
         {
-            return Run(() =>
-            {
-                foreach (var cell in _cells.Keys)
-                {
-                    if (cell.Item1 == TableNumber) return Ok;
-                }
-                return NoSuchTable;
-            });
+            return Run(() => HasTable() ? Ok : NoSuchTable);
         }
 
         public int GetFieldStruct()
