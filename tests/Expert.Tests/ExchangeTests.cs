@@ -16,12 +16,18 @@ namespace Expert.Tests
     {
         private const string Ok = "0, Ошибок нет";
 
-        private static void SetOfd(FormRunner ui, int port)
+        /// <summary>
+        /// Starts a listener on this machine and points the register's OFD at it.
+        /// </summary>
+        private static TcpListener StartOfd(FormRunner ui)
         {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
             ui.Set("ofdHostTextBox", "127.0.0.1");
-            ui.Set("ofdPortTextBox", port.ToString());
+            ui.Set("ofdPortTextBox", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
             ui.Click("setOfdButton");
             Assert.Equal(Ok, ui.Result);
+            return listener;
         }
 
         private static string UnconfirmedCount(FormRunner ui)
@@ -37,11 +43,9 @@ namespace Expert.Tests
             {
                 ui.Register();
                 Assert.Equal("Неподтверждённых ФД: 1", UnconfirmedCount(ui));
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
+                var listener = StartOfd(ui);
                 try
                 {
-                    SetOfd(ui, ((IPEndPoint)listener.LocalEndpoint).Port);
                     Assert.Equal("Неподтверждённых ФД: 0", UnconfirmedCount(ui));
                     using (var client = listener.AcceptTcpClient())
                     using (var received = new MemoryStream())
@@ -82,11 +86,9 @@ namespace Expert.Tests
                 Assert.Contains("Квитанция не найдена!", ui.Text("ofdResultsTextBox"));
                 Assert.Equal("14, Нет квитанции ОФД", ui.Result);
 
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
+                var listener = StartOfd(ui);
                 try
                 {
-                    SetOfd(ui, ((IPEndPoint)listener.LocalEndpoint).Port);
                     ui.Click("getOfdReceiptButton");
                 }
                 finally
@@ -106,11 +108,7 @@ namespace Expert.Tests
             FormRunner.Run(ui =>
             {
                 ui.Register();
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-                SetOfd(ui, port);
+                StartOfd(ui).Stop();
                 Assert.Equal("Неподтверждённых ФД: 1", UnconfirmedCount(ui));
                 ui.Click("getOfdStateButton");
                 Assert.Contains("Код статуса обмена: 0", ui.Text("ofdResultsTextBox"));
