@@ -54,6 +54,7 @@ namespace Expert.Tests
                 var closer = new System.Windows.Forms.Timer { Interval = 50 };
                 closer.Tick += (sender, e) => runner.AnswerOpenWindows();
                 closer.Start();
+                ShowFileDialogsHere();
                 try
                 {
                     runner.Form = new MainForm(new Shtrih2Alpha(), serviceMode);
@@ -74,6 +75,18 @@ namespace Expert.Tests
                 }
             }, null);
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>
+        /// Points the folder that Mono's file dialog remembers (FileDialog, LastFolder) at the
+        /// tests' own folder, which exists and holds no images: a remembered folder that is gone
+        /// makes the dialog open a message box that the timer can't answer.
+        /// </summary>
+        private static void ShowFileDialogsHere()
+        {
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")
+                ?.GetMethod("SetValue", BindingFlags.Static | BindingFlags.Public)
+                ?.Invoke(null, new object[] { "FileDialog", "LastFolder", AppDomain.CurrentDomain.BaseDirectory });
         }
 
         private static object Private(object target, string name)
