@@ -890,7 +890,8 @@ namespace com.lanvarel.utils.expert.jalvavo
         }
         /// <summary>
         /// ItemCheck fires before the new state is applied, so CheckedIndices still holds the old
-        /// set at that point. The designer also wires this handler to SelectedIndexChanged.
+        /// set at that point and the changed item is taken from the event's NewValue. The designer
+        /// also wires this handler to SelectedIndexChanged.
         /// </summary>
         private void opModeCheckedListBox_ItemCheck(object sender, EventArgs e)
         {
@@ -902,6 +903,9 @@ namespace com.lanvarel.utils.expert.jalvavo
                 // items at most give 63, which fits in a byte.
                 res |=(byte) (1 << (int) index);
             }
+            var check = e as ItemCheckEventArgs;
+            if (check != null && check.NewValue == CheckState.Unchecked) res &= (byte) ~(1 << check.Index);
+            else if (check != null) res |= (byte) (1 << check.Index);
             operatingModeTextBox.Text = res.ToString();
         }
 
@@ -913,6 +917,9 @@ namespace com.lanvarel.utils.expert.jalvavo
             {
                 res |= (byte)(1 << (int)index);
             }
+            var check = e as ItemCheckEventArgs;
+            if (check != null && check.NewValue == CheckState.Unchecked) res &= (byte)~(1 << check.Index);
+            else if (check != null) res |= (byte)(1 << check.Index);
             taxationTextBox.Text = res.ToString();
         }
         /// <summary>

@@ -21,17 +21,31 @@ namespace Expert.Tests
         {
             FormRunner.Run(ui =>
             {
+                // Connecting checks the flags from the code boxes, which keep their codes.
+                ui.Set("operatingModeTextBox", "5");
+                ui.Set("taxationTextBox", "6");
                 ui.Register();
+                Assert.Equal(new[] { 0, 2 }, ui.Get<CheckedListBox>("opModeCheckedListBox").CheckedIndices.Cast<int>());
+                Assert.Equal("5", ui.Text("operatingModeTextBox"));
+                Assert.Equal("6", ui.Text("taxationTextBox"));
                 ui.Click("getStateButton");
                 var state = ui.Text("stateResultTextBox");
                 Assert.Contains("Параметры фискализации ФН", state);
                 Assert.Contains("ИНН: 779876543210", state);
                 Assert.Contains("Рег. номер ККТ: " + ui.Text("kktRegNumTextBox"), state);
+                Assert.Contains("Режим работы: 5", state);
+                Assert.Contains("Система налогообложения: 6", state);
                 Assert.Contains("№ фискального документа отчёта о регистрации: 1", state);
                 Assert.Contains("Регистраций выполнено: 1", state);
 
                 ui.Click("fiscalizationButton");
                 Assert.Equal("5, ККТ уже зарегистрирована", ui.Result);
+
+                // A checked or cleared flag counts in its code box at once.
+                ui.Get<CheckedListBox>("opModeCheckedListBox").SetItemChecked(1, true);
+                Assert.Equal("7", ui.Text("operatingModeTextBox"));
+                ui.Get<CheckedListBox>("taxationCheckedListBox").SetItemChecked(2, false);
+                Assert.Equal("2", ui.Text("taxationTextBox"));
             });
         }
 
