@@ -451,12 +451,13 @@ namespace com.lanvarel.utils.expert.jalvavo
         {
             try
             {
-                // The correction receipt is begun before Summ1 and CheckType are set, and here
-                // recType goes to the driver as is, without ConvertCheckType. Any exception is
+                // The correction receipt is begun before Summ1, Summ2 and CheckType are set, and
+                // here recType goes to the driver as is, without ConvertCheckType. Any exception is
                 // caught, and the result is then taken from the ResultCode left by the last driver
                 // call that ran.
                 _shtrihDrv.FNBeginCorrectionReceipt();
                 _shtrihDrv.Summ1 = cash;
+                _shtrihDrv.Summ2 = emoney;
                 _shtrihDrv.CheckType = recType;
 
                 _shtrihDrv.FNBuildCorrectionReceipt();

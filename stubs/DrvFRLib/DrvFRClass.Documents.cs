@@ -371,7 +371,7 @@ namespace DrvFRLib
             {
                 if (!_fn.ShiftOpen) return ShiftClosed;
                 Write(new Document(), 31, "ЧЕК КОРРЕКЦИИ",
-                      new[] { "ПРИЗНАК РАСЧЁТА: " + CheckType, "СУММА: " + Money(Summ1) });
+                      new[] { "ПРИЗНАК РАСЧЁТА: " + CheckType, "НАЛИЧНЫМИ: " + Money(Summ1), "ЭЛЕКТРОННЫМИ: " + Money(Summ2) });
                 return Ok;
             });
         }

@@ -236,11 +236,13 @@ namespace Expert.Tests
             {
                 ui.Register();
                 ui.Click("openDayButton");
+                ui.Set("emoneyTextBox", "100");
                 ui.Click("correctionReceiptButton");
                 Assert.Equal(Ok, ui.Result);
                 var correction = ui.Archive(3);
                 Assert.Contains("Тип документа: 31", correction);
-                Assert.Contains("СУММА: 500.00", correction);
+                Assert.Contains("НАЛИЧНЫМИ: 500.00", correction);
+                Assert.Contains("ЭЛЕКТРОННЫМИ: 100.00", correction);
             });
         }
 
