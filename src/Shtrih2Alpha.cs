@@ -271,7 +271,7 @@ namespace com.lanvarel.utils.expert.jalvavo
 
         public bool CloseFiscalMode()
         {
-            _shtrihDrv.CloseEKLZArchive();
+            _shtrihDrv.FNCloseFiscalMode();
             return _shtrihDrv.ResultCode == 0;
         }
 

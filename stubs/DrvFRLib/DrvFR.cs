@@ -74,7 +74,7 @@ namespace DrvFRLib
         int FNBeginRegistrationReport();
         int FNBuildRegistrationReport();
         int FNBuildReregistrationReport();
-        int CloseEKLZArchive();
+        int FNCloseFiscalMode();
         int InitEKLZArchive();
 
         // Shifts and receipts

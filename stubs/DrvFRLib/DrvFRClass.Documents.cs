@@ -142,7 +142,7 @@ namespace DrvFRLib
             Write(_fn.Registration, type, title, fields);
         }
 
-        public int CloseEKLZArchive()
+        public int FNCloseFiscalMode()
         {
             return Run(() =>
             {
