@@ -59,8 +59,9 @@ namespace com.lanvarel.utils.expert.jalvavo
                 mainTabControl.TabPages.Remove(testsTab);
             }
             // Setting SelectedIndex raises SelectedIndexChanged, which already passes port and
-            // baud rate to _io before the user clicks anything.
-            comPortComboBox.SelectedIndex = 0;
+            // baud rate to _io before the user clicks anything. A machine with no serial ports
+            // leaves the box empty.
+            if (comPortComboBox.Items.Count > 0) comPortComboBox.SelectedIndex = 0;
             // Index 6 is "115200" in the designer's baud rate list.
             baudRateComboBox.SelectedIndex = 6;
             regCorrectionReasonComboBox.SelectedIndex = 0;
