@@ -576,6 +576,13 @@ namespace com.lanvarel.utils.expert.jalvavo
         {
             lock(_dumpLock)
             {
+                // A running read or comparison keeps its streams: a new file is opened only when
+                // neither is busy.
+                if (_readBw.IsBusy || _compareBw.IsBusy)
+                {
+                    MessageBox.Show(this, "Процесс занят!");
+                    return;
+                }
                 using (var sfd = new SaveFileDialog())
                 {
                     if (sfd.ShowDialog() == DialogResult.Cancel) return;
@@ -828,6 +835,11 @@ namespace com.lanvarel.utils.expert.jalvavo
         {
             lock (_dumpLock)
             {
+                if (_readBw.IsBusy || _compareBw.IsBusy)
+                {
+                    MessageBox.Show(this, "Процесс занят!");
+                    return;
+                }
                 var ofd = new OpenFileDialog();
                 if (ofd.ShowDialog(this) == DialogResult.Cancel) return;
                 if (string.IsNullOrEmpty(ofd.FileName))

@@ -139,6 +139,23 @@ namespace Expert.Tests
                 Assert.StartsWith("ОТЧЁТ О РЕГИСТРАЦИИ", journal);
                 Assert.Contains("ИТОГ: 578.63", journal);
                 Assert.True(ui.Get<Button>("checkDump").Enabled);
+
+                // A second read asked for while one runs is refused, and the running read keeps
+                // its file.
+                for (var i = 0; i < 300; i++)
+                {
+                    ui.Click("test2Button");
+                }
+                var blocks = ui.Get<IAlphaTK>("_io").GetBlocksCount();
+                ui.Messages.Clear();
+                ui.FileAnswer = path + ".first";
+                ui.Click("requestDumpBtn");
+                ui.FileAnswer = path + ".second";
+                ui.Click("requestDumpBtn");
+                ui.WaitFor(() => ui.Messages.Contains(": Чтение дампа успешно завершено!"));
+                Assert.Contains(": Процесс занят!", ui.Messages);
+                Assert.False(File.Exists(path + ".second"));
+                Assert.Equal(blocks * 256, new FileInfo(path + ".first").Length);
             });
         }
 
@@ -183,6 +200,21 @@ namespace Expert.Tests
                 typeof(MainForm).GetField("_readPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui.Form, first);
                 Compare(ui, second);
                 Assert.Equal(": Ошибка сравнения дампов! Дампы не совпадают!", ui.Messages.Last());
+
+                // A second comparison asked for while one runs is refused, and the running one
+                // still reaches the last block.
+                bytes = new byte[4 << 20];
+                File.WriteAllBytes(first, bytes);
+                bytes[bytes.Length - 1] = 1;
+                File.WriteAllBytes(second, bytes);
+                ui.Messages.Clear();
+                ui.Click("checkDump");
+                ui.Click("checkDump");
+                ui.WaitFor(() => ui.Messages.Any(m => m.Contains("Сравнение дампов") || m.Contains("сравнения дампов")));
+                Assert.Contains(": Процесс занят!", ui.Messages);
+                Assert.Equal(": Ошибка сравнения дампов! Дампы не совпадают!", ui.Messages.Last());
+                File.Delete(first);
+                File.Delete(second);
             });
         }
 
