@@ -937,15 +937,14 @@ namespace com.lanvarel.utils.expert.jalvavo
         }
         /// <summary>
         /// Joins 10 + 12 + 20 = 42 characters, encodes them in code page 866 and compares the low
-        /// 16 bits of the CRC with the check code. Convert.ToUInt32 throws FormatException when the
-        /// check code is not all digits.
+        /// 16 bits of the CRC with the check code. A check code that is not a number fails.
         /// </summary>
         private bool Validate(string taxDepId, string taxId, string kktSerial, string checkCode)
         {
             var str = taxDepId + taxId + kktSerial;
             var data = Encoding.GetEncoding(866).GetBytes(str);
-            var ui32ChkCode = Convert.ToUInt32(checkCode);
-            return (ushort) (CRC16.GetCrc(data)) == ui32ChkCode;
+            uint ui32ChkCode;
+            return uint.TryParse(checkCode, out ui32ChkCode) && (ushort) (CRC16.GetCrc(data)) == ui32ChkCode;
         }
 
         /// <summary>

@@ -121,6 +121,13 @@ namespace Expert.Tests
                 ui.Set("kktRegNumTextBox", "0000000001" + code.ToString("D6"));
                 ui.Click("validateRegNumButton");
                 Assert.Equal("Регистрация: Корректный регистрационный номер!", ui.Messages.Last());
+
+                // A check code that is not all digits is refused like a wrong one.
+                ui.Set("kktRegNumTextBox", "00000000010000A1");
+                ui.Click("validateRegNumButton");
+                Assert.StartsWith("Регистрация: Некорректный регистрационный номер! Код ошибки: ", ui.Messages.Last());
+                ui.Click("fiscalizationButton");
+                Assert.Equal("Регистрация: Некорректный регистрационный номер!", ui.Messages.Last());
             });
         }
 
