@@ -308,7 +308,7 @@ namespace com.lanvarel.utils.expert.jalvavo
 
         private void userPasswordButton_Click(object sender, EventArgs e)
         {
-            _io.SetPassword(userPasswordTextBox.Text);
+            _io.SetPassword(CheckInt(userPasswordTextBox.Text).ToString());
             UpdateResult();
         }
 

@@ -44,6 +44,12 @@ namespace Expert.Tests
                 ui.Click("getStateButton");
                 Assert.Equal("1, Неверный пароль", ui.Result);
                 Assert.Contains("НЕТ ДАННЫХ!", ui.Text("stateResultTextBox"));
+
+                ui.Set("userPasswordTextBox", "3O");
+                ui.Click("userPasswordButton");
+                Assert.Equal("Операции с целочисленными типами: Недопустимый числовой формат", ui.Messages.Last());
+                ui.Click("getStateButton");
+                Assert.Equal("1, Неверный пароль", ui.Result);
             });
         }
 
