@@ -8,7 +8,7 @@ namespace com.lanvarel.utils.expert.jalvavo
     public class Shtrih2Alpha : IAlphaTK
     {
         
-        private static DrvFR _shtrihDrv;
+        private DrvFR _shtrihDrv;
 
         public Shtrih2Alpha()
         {
