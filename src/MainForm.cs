@@ -605,19 +605,12 @@ namespace com.lanvarel.utils.expert.jalvavo
                     progressBar1.Maximum = blocksCount + 1;
                     progressBar1.Value = 1;
 
-                    if (!_readBw.IsBusy)
-                    {
-                        // Handlers are added on every run. The completion handler swaps in a fresh
-                        // worker, so the next run starts with none attached.
-                        _readBw.DoWork += bw_ReadData;
-                        _readBw.ProgressChanged += bw_ProgressChanged;
-                        _readBw.RunWorkerCompleted += bw_RunWorkerCompleted;
-                        _readBw.RunWorkerAsync();
-                    }
-                    else
-                    {
-                        MessageBox.Show(this, "Процесс занят!");
-                    }
+                    // Handlers are added on every run. The completion handler swaps in a fresh
+                    // worker, so the next run starts with none attached.
+                    _readBw.DoWork += bw_ReadData;
+                    _readBw.ProgressChanged += bw_ProgressChanged;
+                    _readBw.RunWorkerCompleted += bw_RunWorkerCompleted;
+                    _readBw.RunWorkerAsync();
                 }
                 UpdateResult();
             }
@@ -882,17 +875,10 @@ namespace com.lanvarel.utils.expert.jalvavo
                 progressBar1.Maximum = blocksCount + 1;
                 progressBar1.Value = 1;
 
-                if (!_compareBw.IsBusy)
-                {
-                    _compareBw.DoWork += bw_CompareDump;
-                    _compareBw.ProgressChanged += bw_ProgressChanged;
-                    _compareBw.RunWorkerCompleted += bw_CheckWorkerCompleted;
-                    _compareBw.RunWorkerAsync();
-                }
-                else
-                {
-                    MessageBox.Show(this, "Процесс занят!");
-                }
+                _compareBw.DoWork += bw_CompareDump;
+                _compareBw.ProgressChanged += bw_ProgressChanged;
+                _compareBw.RunWorkerCompleted += bw_CheckWorkerCompleted;
+                _compareBw.RunWorkerAsync();
                 UpdateResult();
             }
         }
