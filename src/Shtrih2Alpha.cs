@@ -70,8 +70,7 @@ namespace com.lanvarel.utils.expert.jalvavo
             // The password has to be a decimal number string. Convert.ToInt32 throws
             // FormatException for non-numeric text and OverflowException for values beyond Int32,
             // and a null string converts to 0.
-            Int32 passNum = Convert.ToInt32(password);
-            _shtrihDrv.Password = passNum;
+            _shtrihDrv.Password = Convert.ToInt32(password);
         }
 
         public string[] GetState()
@@ -243,8 +242,8 @@ namespace com.lanvarel.utils.expert.jalvavo
 
             _shtrihDrv.INN = taxId;
             _shtrihDrv.KKTRegistrationNumber = regNum;
-            _shtrihDrv.TaxType = (int) taxType;
-            _shtrihDrv.WorkMode = (int) opMode;
+            _shtrihDrv.TaxType = taxType;
+            _shtrihDrv.WorkMode = opMode;
             _shtrihDrv.RegistrationReasonCode = reason;
             
             _shtrihDrv.FNBuildRegistrationReport();
@@ -264,8 +263,8 @@ namespace com.lanvarel.utils.expert.jalvavo
             _shtrihDrv.RegistrationReasonCode = reason;
             _shtrihDrv.INN = taxId;
             _shtrihDrv.KKTRegistrationNumber = regNum;
-            _shtrihDrv.TaxType = (int)taxType;
-            _shtrihDrv.WorkMode = (int)opMode;
+            _shtrihDrv.TaxType = taxType;
+            _shtrihDrv.WorkMode = opMode;
             return _shtrihDrv.FNBuildReregistrationReport() == 0;
         }
 
@@ -619,7 +618,6 @@ namespace com.lanvarel.utils.expert.jalvavo
             _shtrihDrv.TableNumber = (int) table;
             _shtrihDrv.FieldNumber = field;
             _shtrihDrv.RowNumber = 1;
-            // ValueOfFieldInteger
             _shtrihDrv.ValueOfFieldInteger = value;
             _shtrihDrv.WriteTable();
         }    
@@ -941,13 +939,11 @@ namespace com.lanvarel.utils.expert.jalvavo
             // запрос блока записи КЛЭФ
 
             _shtrihDrv.DeviceCode = 6;
-            // DataBlockNumber is read right after the dump request, but it is returned only when
-            // the request succeeded. Any failure gives 0 blocks.
-            var result = _shtrihDrv.DampRequest();
-            int cnt = _shtrihDrv.DataBlockNumber;
-            if (result==0)
+            // DataBlockNumber is returned only when the dump request succeeded. Any failure gives
+            // 0 blocks.
+            if (_shtrihDrv.DampRequest() == 0)
             {
-                return cnt;
+                return _shtrihDrv.DataBlockNumber;
             }
 
             return 0;
@@ -961,9 +957,7 @@ namespace com.lanvarel.utils.expert.jalvavo
             // Each call fetches the next data block for device code 6. The string block is turned
             // back into raw bytes through code page 1251.
             _shtrihDrv.GetData();
-            var data = _shtrihDrv.DataBlock;
-
-            return Encoding.GetEncoding(1251).GetBytes(data);
+            return Encoding.GetEncoding(1251).GetBytes(_shtrihDrv.DataBlock);
         }
 
         public DateTime GetTime()
