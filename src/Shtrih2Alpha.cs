@@ -176,7 +176,7 @@ namespace com.lanvarel.utils.expert.jalvavo
             if (_shtrihDrv.FNGetFiscalizationResult() == 0)
             {
                 string fiscal_tax_id = "ИНН: " + _shtrihDrv.INN;
-                string fiscal_doc_num = "Рег. номер ККТ: " + _shtrihDrv.KKTRegistrationNumber;
+                string fiscal_reg_num = "Рег. номер ККТ: " + _shtrihDrv.KKTRegistrationNumber;
                 string fiscal_taxation_type = "Система налогообложения: " + _shtrihDrv.TaxType;
                 string fiscal_work_mode = "Режим работы: " + _shtrihDrv.WorkMode;
                 string fiscal_date = "Время регистрации: " + String.Format("{0:D2}.{1:D2}.{2:D4} {3:D2}:{4:D2}", _shtrihDrv.Date.Day, _shtrihDrv.Date.Month, _shtrihDrv.Date.Year, _shtrihDrv.Time.Hour, _shtrihDrv.Time.Minute);
@@ -186,7 +186,7 @@ namespace com.lanvarel.utils.expert.jalvavo
                 string fiscal_sign = "ФП отчёта о регистрации: " + (uint)_shtrihDrv.FiscalSign;
                 state.Add("\r\nПараметры фискализации ФН");
                 state.Add(fiscal_tax_id);
-                state.Add(fiscal_doc_num);
+                state.Add(fiscal_reg_num);
                 state.Add(fiscal_taxation_type);
                 state.Add(fiscal_work_mode);
                 state.Add(fiscal_date);
@@ -569,9 +569,9 @@ namespace com.lanvarel.utils.expert.jalvavo
                 string tax_type = "Код налогообложения: " + _shtrihDrv.TaxType;
                 string work_mode = "Режим работы: " + _shtrihDrv.WorkMode;
                 string doc_data = "Данные документа: ";
-                foreach (byte sign2 in Encoding.GetEncoding(1251).GetBytes(_shtrihDrv.DocumentData))
+                foreach (byte dataByte in Encoding.GetEncoding(1251).GetBytes(_shtrihDrv.DocumentData))
                 {
-                    doc_data += String.Format("{0:X2} ", sign2);
+                    doc_data += String.Format("{0:X2} ", dataByte);
                 }
 
                 state.Add(doc_type);
