@@ -243,9 +243,8 @@ namespace com.lanvarel.utils.expert.jalvavo
         /// </summary>
         private byte GetPortNum()
         {
-            var str = comPortComboBox.Text;
-            if (str == "") return 0;
-            var portName = str;
+            var portName = comPortComboBox.Text;
+            if (portName == "") return 0;
             if (!portName.Contains("COM"))
             {
                 MessageBox.Show(this, @"Недопустимый формат COM-порта! Должен быть ""COMxxx"".",
@@ -358,10 +357,9 @@ namespace com.lanvarel.utils.expert.jalvavo
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            var kktNum = kktRegNumTextBox.Text;
             // The number is left-padded to 16 digits: the first 10 are the base number and the
             // last 6 are the decimal check code.
-            kktNum = AddLeadZeroes(kktNum, 16);
+            var kktNum = AddLeadZeroes(kktRegNumTextBox.Text, 16);
             var kktSubNum = kktNum.Substring(0, 10);
             var kktCheckCode = kktNum.Substring(10, 6);
             var userTaxId = userTaxIdTextBox.Text;
@@ -373,8 +371,7 @@ namespace com.lanvarel.utils.expert.jalvavo
                 return;
             }
             var paddedTaxId = AddLeadZeroes(userTaxId, 12);
-            var fiscalSerial = _io.GetSerial();
-            fiscalSerial = AddLeadZeroes(fiscalSerial, 20);
+            var fiscalSerial = AddLeadZeroes(_io.GetSerial(), 20);
             if (!Validate(kktSubNum, paddedTaxId, fiscalSerial, kktCheckCode))
             {
                 MessageBox.Show(this, @"Некорректный регистрационный номер!", @"Регистрация", MessageBoxButtons.OK,
@@ -486,9 +483,8 @@ namespace com.lanvarel.utils.expert.jalvavo
         {
             var cash = CheckDecimal(cashTextBox.Text);
             var emoney = CheckDecimal(emoneyTextBox.Text);
-            // Change is always sent as 0.
-            var change = 0;
-            _io.CloseReceipt(cash, emoney, change);
+            // The total discount is always sent as 0.
+            _io.CloseReceipt(cash, emoney, 0);
             UpdateResult();
         }
 
@@ -594,10 +590,9 @@ namespace com.lanvarel.utils.expert.jalvavo
                     }
                     cancelDumpButton.Enabled = true;
 
-                    var path = sfd.FileName;
-                    _readPath = path;
+                    _readPath = sfd.FileName;
                     // File.Create empties any existing file at this path.
-                    _readFs = File.Create(path);
+                    _readFs = File.Create(_readPath);
 
                     var blocksCount = _io.GetBlocksCount();
                     // The bar starts at 1 of blocks+1 and gains one step per block, so it reaches
@@ -793,15 +788,13 @@ namespace com.lanvarel.utils.expert.jalvavo
 
         private void setCurrentTimeButton_Click(object sender, EventArgs e)
         {
-            var t = DateTime.Now;
-            _io.SetTime(t);
+            _io.SetTime(DateTime.Now);
             UpdateResult();
         }
 
         private void setCustomTimeButton_Click(object sender, EventArgs e)
         {
-            var t = dateTimePicker.Value;
-            _io.SetTime(t);
+            _io.SetTime(dateTimePicker.Value);
             UpdateResult();
         }
 
@@ -842,8 +835,7 @@ namespace com.lanvarel.utils.expert.jalvavo
                     return;
                 }
                 cancelDumpButton.Enabled = true;
-                var path = ofd.FileName;
-                _comparePath = path;
+                _comparePath = ofd.FileName;
                 // The paths are compared as plain strings, so another spelling of the same file is
                 // not caught.
                 if (_readPath == _comparePath)
@@ -858,7 +850,7 @@ namespace com.lanvarel.utils.expert.jalvavo
                 {
                     _readFs.Close();
                 }
-                _compareFs = File.Open(path, FileMode.Open, FileAccess.Read);
+                _compareFs = File.Open(_comparePath, FileMode.Open, FileAccess.Read);
                 _readFs = File.Open(_readPath, FileMode.Open, FileAccess.Read);
                 // Equal lengths are required before starting, so the worker only has to compare
                 // content.
@@ -930,7 +922,7 @@ namespace com.lanvarel.utils.expert.jalvavo
             var str = taxDepId + taxId + kktSerial;
             var data = Encoding.GetEncoding(866).GetBytes(str);
             uint ui32ChkCode;
-            return uint.TryParse(checkCode, out ui32ChkCode) && (ushort) (CRC16.GetCrc(data)) == ui32ChkCode;
+            return uint.TryParse(checkCode, out ui32ChkCode) && CRC16.GetCrc(data) == ui32ChkCode;
         }
 
         /// <summary>
@@ -940,7 +932,7 @@ namespace com.lanvarel.utils.expert.jalvavo
         private uint GetCorrectCode(string taxDepId, string taxId, string kktSerial)
         {
             var str = taxDepId + taxId + kktSerial;
-            return (ushort) (CRC16.GetCrc(Encoding.GetEncoding(866).GetBytes(str)));
+            return CRC16.GetCrc(Encoding.GetEncoding(866).GetBytes(str));
         }
 
         /// <summary>
@@ -951,9 +943,7 @@ namespace com.lanvarel.utils.expert.jalvavo
         {
             if (input.Length == size) return input;
             if (input.Length > size) return input.Substring(input.Length - size, size);
-            var res = size - input.Length;
-            var str = new string('0', res);
-            return input.Insert(0, str);
+            return input.Insert(0, new string('0', size - input.Length));
         }
 
         private void ValidateRegNumButton_Click(object sender, EventArgs e)
@@ -962,12 +952,10 @@ namespace com.lanvarel.utils.expert.jalvavo
             var kktSubNum = kktNum.Substring(0, 10);
             var kktCheckCode = kktNum.Substring(10, 6);
 
-            var userTaxId = userTaxIdTextBox.Text;
             // This path pads the tax ID without checking its length, unlike the registration
             // handlers.
-            userTaxId = AddLeadZeroes(userTaxId, 12);
-            var fiscalSerial = _io.GetSerial();
-            fiscalSerial = AddLeadZeroes(fiscalSerial, 20);
+            var userTaxId = AddLeadZeroes(userTaxIdTextBox.Text, 12);
+            var fiscalSerial = AddLeadZeroes(_io.GetSerial(), 20);
 
             if (Validate(kktSubNum, userTaxId, fiscalSerial, kktCheckCode))
             {
@@ -1067,11 +1055,10 @@ namespace com.lanvarel.utils.expert.jalvavo
         {
             var cash = CheckDecimal(cashTextBox.Text);
             var emoney = CheckDecimal(emoneyTextBox.Text);
-            var change = 0;
             var extUsingTlxCode = TaxationSystemToTaxCode((byte) taxationUsingComboBox.SelectedIndex);
             // The taxation system is set just before the close.
             _io.SetTaxationSystem(extUsingTlxCode);
-            _io.CloseReceipt(cash, emoney, change);
+            _io.CloseReceipt(cash, emoney, 0);
             UpdateResult();
         }
     }
