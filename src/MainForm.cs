@@ -115,12 +115,12 @@ namespace com.lanvarel.utils.expert.jalvavo
             var tax = CheckByte(taxationTextBox.Text);
             for (var i = 5; i >= 0; i--)
             {
-                var flag = ((opMode >> i) & 1);
-                var flag1 = ((tax >> i) & 1);
-                var state = flag == 1 ? CheckState.Checked : CheckState.Unchecked;
-                var state1 = flag1 == 1 ? CheckState.Checked : CheckState.Unchecked;
-                opModeCheckedListBox.SetItemCheckState(i, state);
-                taxationCheckedListBox.SetItemCheckState(i, state1);
+                var opModeFlag = ((opMode >> i) & 1);
+                var taxFlag = ((tax >> i) & 1);
+                var opModeState = opModeFlag == 1 ? CheckState.Checked : CheckState.Unchecked;
+                var taxState = taxFlag == 1 ? CheckState.Checked : CheckState.Unchecked;
+                opModeCheckedListBox.SetItemCheckState(i, opModeState);
+                taxationCheckedListBox.SetItemCheckState(i, taxState);
             }
         }
 
@@ -378,13 +378,13 @@ namespace com.lanvarel.utils.expert.jalvavo
                                 MessageBoxIcon.Error);
                 return;
             }
-            var rType = reportTypeComboBox.SelectedIndex;
+            var reportType = reportTypeComboBox.SelectedIndex;
             var tax = CheckByte(taxationTextBox.Text);
             var opMode = CheckByte(operatingModeTextBox.Text);
-            var rCorr = regCorrectionReasonComboBox.SelectedIndex;
+            var reason = regCorrectionReasonComboBox.SelectedIndex;
 
             // The whole padded 16-digit number is sent, not the part before the check code.
-            _io.Register(rType, kktNum, userTaxId, tax, opMode, rCorr);
+            _io.Register(reportType, kktNum, userTaxId, tax, opMode, reason);
 
             UpdateResult();
         }
@@ -438,7 +438,7 @@ namespace com.lanvarel.utils.expert.jalvavo
         private void addAdjustmentButton_Click(object sender, EventArgs e)
         {
             var name = itemNameTextBox.Text;
-            var tas = CheckDecimal(totalAdjustmentTextBox.Text);
+            var adjSum = CheckDecimal(totalAdjustmentTextBox.Text);
             var taxGroup = (byte) taxGroupComboBox.SelectedIndex;
             var adj = (byte) adjustmentComboBox.SelectedIndex;
             // Index 0 is "Без скидки/наценки", so only 1 (discount) and 2 (surcharge) reach the
@@ -449,7 +449,7 @@ namespace com.lanvarel.utils.expert.jalvavo
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            _io.AddAdjustment(name, tas, adj, taxGroup);
+            _io.AddAdjustment(name, adjSum, adj, taxGroup);
             UpdateResult();
         }
 
@@ -466,7 +466,7 @@ namespace com.lanvarel.utils.expert.jalvavo
         private void adjustmentStornoButton_Click(object sender, EventArgs e)
         {
             var name = itemNameTextBox.Text;
-            var tas = CheckDecimal(totalAdjustmentTextBox.Text);
+            var adjSum = CheckDecimal(totalAdjustmentTextBox.Text);
             var taxGroup = (byte)taxGroupComboBox.SelectedIndex;
             var adj = (byte)adjustmentComboBox.SelectedIndex;
             if (adj == 0)
@@ -475,7 +475,7 @@ namespace com.lanvarel.utils.expert.jalvavo
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            _io.StornoAdjustment(name, tas, adj, taxGroup);
+            _io.StornoAdjustment(name, adjSum, adj, taxGroup);
             UpdateResult();
         }
 
@@ -763,7 +763,7 @@ namespace com.lanvarel.utils.expert.jalvavo
                                 "Перерегистрация ККТ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            var rCorr = regCorrectionReasonComboBox.SelectedIndex;
+            var reason = regCorrectionReasonComboBox.SelectedIndex;
             var userTaxId = userTaxIdTextBox.Text;
             var kktNum = kktRegNumTextBox.Text;
             var tax = CheckByte(taxationTextBox.Text);
@@ -775,13 +775,13 @@ namespace com.lanvarel.utils.expert.jalvavo
             }
             // Index 0 is "0 - Регистрация", which is not a reason for re-registration, so only
             // 1..4 are sent.
-            if (rCorr == 0)
+            if (reason == 0)
             {
                 MessageBox.Show(this, @"Не указана причина перерегистрации!", @"Перерегистрация",
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            _io.RegistrationCorrection(rCorr, kktNum, userTaxId, tax, opMode);
+            _io.RegistrationCorrection(reason, kktNum, userTaxId, tax, opMode);
             UpdateResult();
             MessageBox.Show(this, @"В случае успешного выполнения перезагрузите ККТ!");
         }
@@ -1055,9 +1055,9 @@ namespace com.lanvarel.utils.expert.jalvavo
         {
             var cash = CheckDecimal(cashTextBox.Text);
             var emoney = CheckDecimal(emoneyTextBox.Text);
-            var extUsingTlxCode = TaxationSystemToTaxCode((byte) taxationUsingComboBox.SelectedIndex);
+            var taxCode = TaxationSystemToTaxCode((byte) taxationUsingComboBox.SelectedIndex);
             // The taxation system is set just before the close.
-            _io.SetTaxationSystem(extUsingTlxCode);
+            _io.SetTaxationSystem(taxCode);
             _io.CloseReceipt(cash, emoney, 0);
             UpdateResult();
         }
