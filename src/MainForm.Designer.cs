@@ -79,7 +79,7 @@ namespace com.lanvarel.utils.expert.jalvavo
             this.clientAddressButton = new System.Windows.Forms.Button();
             this.clientAddressLabel = new System.Windows.Forms.Label();
             this.clientAddressTextBox = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.emoneyLabel = new System.Windows.Forms.Label();
             this.emoneyTextBox = new System.Windows.Forms.TextBox();
             this.cancelCheckButton = new System.Windows.Forms.Button();
             this.correctionReceiptButton = new System.Windows.Forms.Button();
@@ -147,7 +147,7 @@ namespace com.lanvarel.utils.expert.jalvavo
             this.cancelDumpButton = new System.Windows.Forms.Button();
             this.checkDump = new System.Windows.Forms.Button();
             this.requestDumpBtn = new System.Windows.Forms.Button();
-            this.progressBar1 = new System.Windows.Forms.ProgressBar();
+            this.dumpProgressBar = new System.Windows.Forms.ProgressBar();
             this.kktSettingsTab = new System.Windows.Forms.TabPage();
             this.getKKTTimeButton = new System.Windows.Forms.Button();
             this.setCustomTimeButton = new System.Windows.Forms.Button();
@@ -687,7 +687,7 @@ namespace com.lanvarel.utils.expert.jalvavo
             this.receiptTab.Controls.Add(this.clientAddressButton);
             this.receiptTab.Controls.Add(this.clientAddressLabel);
             this.receiptTab.Controls.Add(this.clientAddressTextBox);
-            this.receiptTab.Controls.Add(this.label1);
+            this.receiptTab.Controls.Add(this.emoneyLabel);
             this.receiptTab.Controls.Add(this.emoneyTextBox);
             this.receiptTab.Controls.Add(this.cancelCheckButton);
             this.receiptTab.Controls.Add(this.correctionReceiptButton);
@@ -780,14 +780,14 @@ namespace com.lanvarel.utils.expert.jalvavo
             this.clientAddressTextBox.Size = new System.Drawing.Size(100, 20);
             this.clientAddressTextBox.TabIndex = 26;
             // 
-            // label1
+            // emoneyLabel
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(30, 232);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(124, 13);
-            this.label1.TabIndex = 25;
-            this.label1.Text = "Платёж электронными";
+            this.emoneyLabel.AutoSize = true;
+            this.emoneyLabel.Location = new System.Drawing.Point(30, 232);
+            this.emoneyLabel.Name = "emoneyLabel";
+            this.emoneyLabel.Size = new System.Drawing.Size(124, 13);
+            this.emoneyLabel.TabIndex = 25;
+            this.emoneyLabel.Text = "Платёж электронными";
             // 
             // emoneyTextBox
             // 
@@ -1399,7 +1399,7 @@ namespace com.lanvarel.utils.expert.jalvavo
             this.dumpTab.Controls.Add(this.cancelDumpButton);
             this.dumpTab.Controls.Add(this.checkDump);
             this.dumpTab.Controls.Add(this.requestDumpBtn);
-            this.dumpTab.Controls.Add(this.progressBar1);
+            this.dumpTab.Controls.Add(this.dumpProgressBar);
             this.dumpTab.Location = new System.Drawing.Point(4, 22);
             this.dumpTab.Name = "dumpTab";
             this.dumpTab.Padding = new System.Windows.Forms.Padding(3);
@@ -1439,12 +1439,12 @@ namespace com.lanvarel.utils.expert.jalvavo
             this.requestDumpBtn.UseVisualStyleBackColor = true;
             this.requestDumpBtn.Click += new System.EventHandler(this.requestDumpBtn_Click);
             // 
-            // progressBar1
+            // dumpProgressBar
             // 
-            this.progressBar1.Location = new System.Drawing.Point(18, 63);
-            this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(573, 23);
-            this.progressBar1.TabIndex = 0;
+            this.dumpProgressBar.Location = new System.Drawing.Point(18, 63);
+            this.dumpProgressBar.Name = "dumpProgressBar";
+            this.dumpProgressBar.Size = new System.Drawing.Size(573, 23);
+            this.dumpProgressBar.TabIndex = 0;
             // 
             // kktSettingsTab
             // 
@@ -1848,8 +1848,8 @@ namespace com.lanvarel.utils.expert.jalvavo
         private System.Windows.Forms.TabPage dumpTab;
         private System.Windows.Forms.Button checkDump;
         private System.Windows.Forms.Button requestDumpBtn;
-        private System.Windows.Forms.ProgressBar progressBar1;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ProgressBar dumpProgressBar;
+        private System.Windows.Forms.Label emoneyLabel;
         private System.Windows.Forms.TextBox emoneyTextBox;
         private System.Windows.Forms.TabPage kktSettingsTab;
         private System.Windows.Forms.Button setCurrentTimeButton;

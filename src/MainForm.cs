@@ -597,8 +597,8 @@ namespace com.lanvarel.utils.expert.jalvavo
                     var blocksCount = _io.GetBlocksCount();
                     // The bar starts at 1 of blocks+1 and gains one step per block, so it reaches
                     // the maximum when the last block is in.
-                    progressBar1.Maximum = blocksCount + 1;
-                    progressBar1.Value = 1;
+                    dumpProgressBar.Maximum = blocksCount + 1;
+                    dumpProgressBar.Value = 1;
 
                     // Handlers are added on every run. The completion handler swaps in a fresh
                     // worker, so the next run starts with none attached.
@@ -675,9 +675,9 @@ namespace com.lanvarel.utils.expert.jalvavo
         private void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             // The cap keeps Value from going past Maximum, which ProgressBar rejects.
-            if (progressBar1.Value != progressBar1.Maximum)
+            if (dumpProgressBar.Value != dumpProgressBar.Maximum)
             {
-                progressBar1.Value++;
+                dumpProgressBar.Value++;
             }
         }
 
@@ -690,13 +690,13 @@ namespace com.lanvarel.utils.expert.jalvavo
             if (e.Cancelled)
             {
                 _readFs.Close();
-                progressBar1.Value = 0;
+                dumpProgressBar.Value = 0;
                 MessageBox.Show(this, "Чтение дампа отменено!");
             }
             else if (e.Error != null)
             {
                 _readFs.Close();
-                progressBar1.Value = 0;
+                dumpProgressBar.Value = 0;
                 MessageBox.Show(this, "Ошибка чтения дампа!" + e.Error.Message);
             }
             else
@@ -721,14 +721,14 @@ namespace com.lanvarel.utils.expert.jalvavo
             {
                 _readFs.Close();
                 _compareFs.Close();
-                progressBar1.Value = 0;
+                dumpProgressBar.Value = 0;
                 MessageBox.Show(this, "Сравнение дампов отменено!");
             }
             else if (e.Error != null)
             {
                 _readFs.Close();
                 _compareFs.Close();
-                progressBar1.Value = 0;
+                dumpProgressBar.Value = 0;
                 MessageBox.Show(this, "Ошибка сравнения дампов! " + e.Error.Message);
             }
             else
@@ -864,8 +864,8 @@ namespace com.lanvarel.utils.expert.jalvavo
                 }
                 var blocksCount = (int)((_readFs.Length + 4095) / 4096);
 
-                progressBar1.Maximum = blocksCount + 1;
-                progressBar1.Value = 1;
+                dumpProgressBar.Maximum = blocksCount + 1;
+                dumpProgressBar.Value = 1;
 
                 _compareBw.DoWork += bw_CompareDump;
                 _compareBw.ProgressChanged += bw_ProgressChanged;
